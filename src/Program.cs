@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Threading;
 
 namespace ConsoleAppUserIdle
@@ -14,8 +13,6 @@ namespace ConsoleAppUserIdle
     {
         static void Main(string[] args)
         {
-            var lastInput = new LastInput();
-            lastInput.cbSize = (uint)Marshal.SizeOf(lastInput);
             while (true)
             {
                 // Sleeping 100 ms gives roughly ten refreshes a second.
