@@ -15,11 +15,10 @@ namespace ConsoleAppUserIdle
             var lastInput = new LastInput();
             lastInput.cbSize = (uint)Marshal.SizeOf(lastInput);
             GetLastInputInfo(ref lastInput);
-            var lastInputTick = lastInput.dwTime;
 
             // Unsigned subtraction wraps, so this stays correct when the tick counter rolls over:
             // 5 - 4294967290 yields 11 ms.
-            return (uint)Environment.TickCount - lastInputTick;
+            return (uint)Environment.TickCount - lastInput.dwTime;
         }
     }
 }
